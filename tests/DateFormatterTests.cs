@@ -1,0 +1,51 @@
+using System;
+using Com.Talmelix.Chatkit.Utils;
+using Xunit;
+
+public class DateFormatterTests
+{
+	static Java.Util.Date At (int year, int month, int day, int hour = 12, int minute = 0)
+	{
+		return new Java.Util.Date (new DateTimeOffset (new DateTime (year, month, day, hour, minute, 0, DateTimeKind.Local)).ToUnixTimeMilliseconds ());
+	}
+
+	class Formatter : Java.Lang.Object, DateFormatter.IFormatter
+	{
+		public string Format (Java.Util.Date date) => DateFormatter.IsToday (date) ? "today" : "earlier";
+	}
+
+	[Fact]
+	public void FormatsDatesByTemplateAndPattern ()
+	{
+		var date = At (2024, 3, 5, 9, 7);
+		Assert.Equal ("5 March", DateFormatter.Format (date, DateFormatter.Template.StringDayMonth));
+		Assert.Equal ("5 March 2024", DateFormatter.Format (date, DateFormatter.Template.StringDayMonthYear));
+		Assert.Equal ("09:07", DateFormatter.Format (date, DateFormatter.Template.Time));
+		Assert.Equal ("05.03.24 'at' 9", DateFormatter.Format (date, "dd.MM.yy '''at''' H"));
+		Assert.Equal (3, DateFormatter.Template.Values ().Length);
+		Assert.Equal ("HH:mm", DateFormatter.Template.ValueOf ("TIME").Get ());
+	}
+
+	[Fact]
+	public void ComparesDaysAndYearsAtTheirBoundaries ()
+	{
+		Assert.True (DateFormatter.IsSameDay (At (2023, 12, 31, 0, 0), At (2023, 12, 31, 23, 59)));
+		Assert.False (DateFormatter.IsSameDay (At (2023, 12, 31, 23, 59), At (2024, 1, 1, 0, 0)));
+		Assert.False (DateFormatter.IsSameYear (At (2023, 12, 31, 23, 59), At (2024, 1, 1, 0, 0)));
+		Assert.True (DateFormatter.IsSameYear (At (2024, 1, 1, 0, 0), At (2024, 12, 31, 23, 59)));
+		var calendar = Java.Util.Calendar.Instance;
+		Assert.True (DateFormatter.IsToday (calendar));
+		Assert.True (DateFormatter.IsYesterday (new Java.Util.Date (DateTimeOffset.Now.AddDays (-1).ToUnixTimeMilliseconds ())));
+		Assert.False (DateFormatter.IsYesterday (new Java.Util.Date ()));
+		Assert.True (DateFormatter.IsCurrentYear (new Java.Util.Date ()));
+		Assert.Throws<ArgumentException> (() => DateFormatter.IsSameDay ((Java.Util.Date) null, new Java.Util.Date ()));
+	}
+
+	[Fact]
+	public void CallsAFormatterWrittenInCSharpThroughItsConnector ()
+	{
+		var formatter = new Formatter ();
+		var javaSide = JavaSide.J.Call (Android.Runtime.JNIEnv.Deref (formatter.Handle), "format", "(Ljava/util/Date;)Ljava/lang/String;", Android.Runtime.JNIEnv.Deref (new Java.Util.Date ().Handle));
+		Assert.Equal ("today", javaSide);
+	}
+}
