@@ -69,6 +69,18 @@ namespace Android.Runtime
 		}
 	}
 
+	// The typed form, for a java.util.List whose items are T.
+	public static class JavaList<T>
+	{
+		public static IList<T> FromJniHandle (IntPtr handle, JniHandleOwnership transfer)
+		{
+			var list = (JList) JNIEnv.Deref (handle);
+			return list?.Items.Select (o => (T) JNIEnv.Wrap (typeof (T), JNIEnv.Ref (o))).ToList ();
+		}
+
+		public static IntPtr ToLocalJniHandle (IList<T> items) => JavaList.ToLocalJniHandle (items?.ToList ());
+	}
+
 	public static unsafe class JNIEnv
 	{
 		static readonly Dictionary<IntPtr, object> objects = new Dictionary<IntPtr, object> ();
