@@ -12,3 +12,10 @@ var calendar = Java.Util.Calendar.Instance;
 calendar.Time = date;
 Console.WriteLine ($"same day as yesterday: {DateFormatter.IsSameDay (date, yesterday)}, same year: {DateFormatter.IsSameYear (date, yesterday)}");
 Console.WriteLine ($"today: {DateFormatter.IsToday (calendar)}, yesterday: {DateFormatter.IsYesterday (date)}, current year: {DateFormatter.IsCurrentYear (date)}");
+using (var formatter = new DayFormatter ())
+	Console.WriteLine ("C# formatter called by the Java side: " + JavaSide.J.Call (Android.Runtime.JNIEnv.Deref (formatter.Handle), "format", "(Ljava/util/Date;)Ljava/lang/String;", Android.Runtime.JNIEnv.Deref (date.Handle)));
+
+class DayFormatter : Java.Lang.Object, DateFormatter.IFormatter
+{
+	public string Format (Java.Util.Date date) => DateFormatter.IsToday (date) ? "today" : DateFormatter.IsYesterday (date) ? "yesterday" : DateFormatter.Format (date, DateFormatter.Template.StringDayMonth);
+}

@@ -33,11 +33,22 @@ public class DateFormatterTests
 		Assert.False (DateFormatter.IsSameDay (At (2023, 12, 31, 23, 59), At (2024, 1, 1, 0, 0)));
 		Assert.False (DateFormatter.IsSameYear (At (2023, 12, 31, 23, 59), At (2024, 1, 1, 0, 0)));
 		Assert.True (DateFormatter.IsSameYear (At (2024, 1, 1, 0, 0), At (2024, 12, 31, 23, 59)));
-		var calendar = Java.Util.Calendar.Instance;
-		Assert.True (DateFormatter.IsToday (calendar));
-		Assert.True (DateFormatter.IsYesterday (new Java.Util.Date (DateTimeOffset.Now.AddDays (-1).ToUnixTimeMilliseconds ())));
-		Assert.False (DateFormatter.IsYesterday (new Java.Util.Date ()));
-		Assert.True (DateFormatter.IsCurrentYear (new Java.Util.Date ()));
+		var now = JavaSide.JSystem.Now;
+		try {
+			JavaSide.JSystem.Now = () => new DateTime (2024, 1, 1, 0, 30, 0, DateTimeKind.Local);
+			Assert.True (DateFormatter.IsYesterday (At (2023, 12, 31, 23, 59)));
+			Assert.False (DateFormatter.IsToday (At (2023, 12, 31, 23, 59)));
+			Assert.False (DateFormatter.IsCurrentYear (At (2023, 12, 31, 23, 59)));
+			Assert.True (DateFormatter.IsToday (Java.Util.Calendar.Instance));
+			JavaSide.JSystem.Now = () => new DateTime (2024, 3, 1, 8, 0, 0, DateTimeKind.Local);
+			var calendar = Java.Util.Calendar.Instance;
+			calendar.Time = At (2024, 2, 29, 8, 0);
+			Assert.True (DateFormatter.IsYesterday (calendar));
+			Assert.False (DateFormatter.IsYesterday (At (2024, 2, 28, 23, 59)));
+			Assert.True (DateFormatter.IsCurrentYear (calendar));
+		} finally {
+			JavaSide.JSystem.Now = now;
+		}
 		Assert.Throws<ArgumentException> (() => DateFormatter.IsSameDay ((Java.Util.Date) null, new Java.Util.Date ()));
 	}
 

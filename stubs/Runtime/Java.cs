@@ -93,7 +93,7 @@ namespace Java.Util
 
 		public Date (long milliseconds) : base (JNIEnv.Ref (new JDate (milliseconds)), JniHandleOwnership.TransferLocalRef) { }
 
-		public Date () : this (DateTimeOffset.Now.ToUnixTimeMilliseconds ()) { }
+		public Date () : this (JavaSide.JSystem.currentTimeMillis ()) { }
 
 		public long Time => ((JDate) JNIEnv.Deref (Handle)).getTime ();
 	}

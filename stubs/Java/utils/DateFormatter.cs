@@ -7,6 +7,13 @@ using System.Text;
 
 namespace JavaSide
 {
+	// java.lang.System's clock, which every "now" of the Java side reads; a test may set it.
+	public static class JSystem
+	{
+		public static Func<DateTime> Now = () => DateTime.Now;
+		public static long currentTimeMillis () => new DateTimeOffset (Now ()).ToUnixTimeMilliseconds ();
+	}
+
 	[JavaClass ("java/util/Date")]
 	public class JDate : JObject
 	{
@@ -19,7 +26,7 @@ namespace JavaSide
 	[JavaClass ("java/util/Calendar")]
 	public class JCalendar : JObject
 	{
-		public long Millis = DateTimeOffset.Now.ToUnixTimeMilliseconds ();
+		public long Millis = JSystem.currentTimeMillis ();
 		public DateTime Local => DateTimeOffset.FromUnixTimeMilliseconds (Millis).LocalDateTime;
 	}
 
@@ -85,7 +92,7 @@ namespace JavaSide
 		[Sig ("(Ljava/util/Calendar;)Z")] public static bool isCurrentYear (JCalendar calendar) => isSameYear (calendar, new JCalendar ());
 		[Sig ("(Ljava/util/Date;)Z")] public static bool isCurrentYear (JDate date) => isSameYear (date, Now (0));
 
-		static JDate Now (int days) => new JDate (new DateTimeOffset (DateTime.Now.AddDays (days)).ToUnixTimeMilliseconds ());
+		static JDate Now (int days) => new JDate (new DateTimeOffset (JSystem.Now ().AddDays (days)).ToUnixTimeMilliseconds ());
 
 		static bool SameDay (DateTime? a, DateTime b) => a.Value.Date == b.Date;
 
