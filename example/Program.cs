@@ -1,5 +1,12 @@
 // Uses the bindings as an app would, on the emulated runtime of stubs/.
 using System;
+using System.Collections.Generic;
+using System.Linq;
+using Android.Views;
+using Android.Widget;
+using Com.Talmelix.Chatkit.Commons;
+using Com.Talmelix.Chatkit.Commons.Models;
+using Com.Talmelix.Chatkit.Dialogs;
 using Com.Talmelix.Chatkit.Utils;
 
 var input = args.Length > 0 ? DateTime.Parse (args [0]) : DateTime.Now;
@@ -15,7 +22,51 @@ Console.WriteLine ($"today: {DateFormatter.IsToday (calendar)}, yesterday: {Date
 using (var formatter = new DayFormatter ())
 	Console.WriteLine ("C# formatter called by the Java side: " + JavaSide.J.Call (Android.Runtime.JNIEnv.Deref (formatter.Handle), "format", "(Ljava/util/Date;)Ljava/lang/String;", Android.Runtime.JNIEnv.Deref (date.Handle)));
 
+// Dialogs: a list of the app's dialogs, bound by the library's holder and by one of the app's.
+var context = new Android.Content.Context ();
+var ann = new User ("u1", "Ann", "ann.png");
+var bob = new User ("u2", "Bob", "bob.png");
+var loader = new RecordingImageLoader ();
+var adapter = new DialogsListAdapter (loader);
+adapter.SetItems (new List<Dialog> { new Dialog ("d1", "Ann", new Message ("m1", "See you at nine", ann, date), 2) });
+adapter.AddItems (new List<Dialog> { new Dialog ("d2", "Bob", new Message ("m2", "Done", bob, date), 0) });
+adapter.AddItem (new Dialog ("d3", "Team", new Message ("m3", "Standup moved", bob, date), 5));
+adapter.AddItem (0, new Dialog ("d4", "Pinned", new Message ("m4", "Read me first", ann, date), 1));
+Console.WriteLine ($"dialogs: {adapter.ItemCount}, empty: {adapter.IsEmpty}");
+var dialogsList = new DialogsList (context);
+dialogsList.SetAdapter (adapter);
+Console.WriteLine ("rows:\n" + dialogsList.Rows);
+Console.WriteLine ("images loaded: " + string.Join (", ", loader.Loaded.Select (image => image.url)));
+var reversed = new DialogsList (context, null);
+reversed.SetAdapter (adapter, true);
+Console.WriteLine ("rows, reversed:\n" + reversed.Rows);
+var holder = adapter.OnCreateViewHolder (dialogsList, 0);
+adapter.OnBindViewHolder (holder, 2);
+Console.WriteLine ("row 2 bound from C#: " + holder.ItemView);
+var resources = context.Resources;
+var byLayout = new DialogsListAdapter (resources.GetIdentifier ("item_dialog", "layout", null), loader);
+byLayout.AddItem (new Dialog ("d5", "Carol", new Message ("m5", "Thanks", ann, date), 0));
+var bound = new DialogsList (context, null, 0);
+bound.SetAdapter (byLayout);
+Console.WriteLine ("by layout id: " + bound.Rows);
+NameHolder.NameId = resources.GetIdentifier ("dialogName", "id", null);
+var custom = new DialogsListAdapter (resources.GetIdentifier ("item_dialog", "layout", null), Java.Lang.Class.FromType (typeof (NameHolder)), loader);
+custom.AddItems (new List<Dialog> { new Dialog ("d6", "Dan", null, 3) });
+bound.SetAdapter (custom);
+Console.WriteLine ("by the app's holder: " + bound.Rows);
+var other = new RecordingImageLoader ();
+custom.ImageLoader = other;
+Console.WriteLine ($"image loader replaced: {custom.ImageLoader == other}");
+
 class DayFormatter : Java.Lang.Object, DateFormatter.IFormatter
 {
 	public string Format (Java.Util.Date date) => DateFormatter.IsToday (date) ? "today" : DateFormatter.IsYesterday (date) ? "yesterday" : DateFormatter.Format (date, DateFormatter.Template.StringDayMonth);
+}
+
+// The app's own row holder: shows only the dialog's name, marked.
+class NameHolder : DialogsListAdapter.BaseDialogViewHolder
+{
+	public static int NameId;
+	public NameHolder (View itemView) : base (itemView) { }
+	public override void OnBind (Java.Lang.Object dialog) => ((TextView) ItemView.FindViewById (NameId)).Text = "* " + ((IDialog) dialog).DialogName;
 }

@@ -1,14 +1,10 @@
 using System;
 using Com.Talmelix.Chatkit.Utils;
 using Xunit;
+using static Clock;
 
 public class DateFormatterTests
 {
-	static Java.Util.Date At (int year, int month, int day, int hour = 12, int minute = 0)
-	{
-		return new Java.Util.Date (new DateTimeOffset (new DateTime (year, month, day, hour, minute, 0, DateTimeKind.Local)).ToUnixTimeMilliseconds ());
-	}
-
 	class Formatter : Java.Lang.Object, DateFormatter.IFormatter
 	{
 		public string Format (Java.Util.Date date) => DateFormatter.IsToday (date) ? "today" : "earlier";

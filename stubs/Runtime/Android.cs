@@ -24,6 +24,20 @@ namespace Android.Content
 
 		// The text last copied to this context's clipboard.
 		public string ClipboardText => ((JContext) JNIEnv.Deref (Handle)).Clipboard;
+
+		public Android.Content.Res.Resources Resources => Java.Lang.Object.GetObject<Android.Content.Res.Resources> (JNIEnv.Ref (new JResources ()), JniHandleOwnership.TransferLocalRef);
+	}
+}
+
+namespace Android.Content.Res
+{
+	[Register ("android/content/res/Resources", DoNotGenerateAcw = true)]
+	public class Resources : Java.Lang.Object
+	{
+		protected Resources (IntPtr handle, JniHandleOwnership transfer) : base (handle, transfer) { }
+
+		// The id of a resource by its name and type ("layout", "id"), 0 when there is none.
+		public int GetIdentifier (string name, string defType, string defPackage) => ((JResources) JNIEnv.Deref (Handle)).getIdentifier (name, defType, defPackage);
 	}
 }
 
@@ -43,6 +57,9 @@ namespace Android.Views
 		public bool PerformClick () => Peer.performClick ();
 		public bool PerformLongClick () => Peer.performLongClick ();
 		public override string ToString () => Peer.Describe ();
+
+		// The view with the given id, this one or a descendant, as the Java side's findViewById.
+		public View FindViewById (int id) => Java.Lang.Object.GetObject<View> (JNIEnv.Ref (Peer.findViewById (id)), JniHandleOwnership.DoNotTransfer);
 	}
 
 	[Register ("android/view/ViewGroup", DoNotGenerateAcw = true)]
@@ -51,9 +68,6 @@ namespace Android.Views
 		protected ViewGroup (IntPtr handle, JniHandleOwnership transfer) : base (handle, transfer) { }
 
 		public ViewGroup (Android.Content.Context context) : base (JNIEnv.Ref (new JViewGroup ()), JniHandleOwnership.TransferLocalRef) { }
-
-		// The descendant view with the given id, as the Java side's findViewById.
-		public View FindViewById (int id) => Java.Lang.Object.GetObject<View> (JNIEnv.Ref (Peer.findViewById (id)), JniHandleOwnership.DoNotTransfer);
 	}
 }
 
@@ -64,7 +78,10 @@ namespace Android.Widget
 	{
 		protected TextView (IntPtr handle, JniHandleOwnership transfer) : base (handle, transfer) { }
 
-		public string Text => ((JTextView) JNIEnv.Deref (Handle)).Text;
+		public string Text {
+			get { return ((JTextView) JNIEnv.Deref (Handle)).Text; }
+			set { ((JTextView) JNIEnv.Deref (Handle)).Text = value; }
+		}
 	}
 
 	[Register ("android/widget/ImageView", DoNotGenerateAcw = true)]

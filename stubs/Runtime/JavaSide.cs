@@ -186,10 +186,22 @@ namespace JavaSide
 
 		public object New (string sig, object [] args)
 		{
+			if (ManagedType != null)
+				return NewManaged (sig, args);
 			if (Type == null)
 				return new JObject (this);
 			var ctor = FindConstructor (sig) ?? throw new MissingMethodException (Name, "<init>" + sig);
 			return Dispatch.Unwrap (() => ctor.Invoke (args));
+		}
+
+		// Runs the C# constructor of a managed class, as its Java peer's constructor does on a
+		// device; the result is the Java object behind the new managed peer.
+		object NewManaged (string sig, object [] args)
+		{
+			var ctor = ManagedType.GetConstructors ().FirstOrDefault (c => c.GetParameters ().Length == args.Length) ?? throw new MissingMethodException (Name, "<init>" + sig);
+			var values = ctor.GetParameters ().Select ((p, i) => p.ParameterType.IsPrimitive ? args [i] : JNIEnv.Wrap (p.ParameterType, JNIEnv.Ref (args [i]))).ToArray ();
+			var peer = (IJavaObject) Dispatch.Unwrap (() => ctor.Invoke (values));
+			return JNIEnv.Deref (peer.Handle);
 		}
 
 		public object InvokeStatic (JMember m, object [] args)

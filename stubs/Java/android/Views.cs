@@ -13,9 +13,20 @@ namespace JavaSide
 		public string Clipboard;
 	}
 
+	// The resources of the app, which hold the bound library's layouts and ids (see R).
+	[JavaClass ("android/content/res/Resources")]
+	public class JResources : JObject
+	{
+		public int getIdentifier (string name, string defType, string defPackage)
+		{
+			return typeof (R).GetNestedType (defType)?.GetField (name)?.GetValue (null) as int? ?? 0;
+		}
+	}
+
 	[JavaClass ("android/view/View")]
 	public class JView : JObject
 	{
+		public const int VISIBLE = 0, GONE = 8;
 		public int Id;
 		public int Visibility;
 		public Action OnClick;
@@ -78,6 +89,8 @@ namespace JavaSide
 	public class JRecyclerView : JViewGroup
 	{
 		protected JAdapter adapter;
+		// A reversed layout shows the adapter's first row at the bottom.
+		public bool ReverseLayout;
 		readonly List<object> holders = new List<object> ();
 
 		public void SetAdapter (JAdapter value)
@@ -106,6 +119,6 @@ namespace JavaSide
 
 		public JView Row (int position) => Children [position];
 
-		public string PrintRows () => string.Join ("\n", Children.Select (c => c.Describe ()));
+		public string PrintRows () => string.Join ("\n", (ReverseLayout ? Children.AsEnumerable ().Reverse () : Children).Select (c => c.Describe ()));
 	}
 }
