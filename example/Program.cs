@@ -58,6 +58,41 @@ var other = new RecordingImageLoader ();
 custom.ImageLoader = other;
 Console.WriteLine ($"image loader replaced: {custom.ImageLoader == other}");
 
+// Dialogs: changes, removal, order, clicks and the dates formatter.
+Java.Util.Date HoursBefore (int hours) => new Java.Util.Date (date.Time - hours * 3600000L);
+adapter.UpdateItem (0, new Dialog ("d4", "Pinned", new Message ("m4", "Read me first", ann, HoursBefore (3)), 0));
+adapter.UpdateItemById (new Dialog ("d2", "Bob", new Message ("m6", "On my way", bob, HoursBefore (1)), 1));
+Console.WriteLine ($"update d3 with a message: {adapter.UpdateDialogWithMessage ("d3", new Message ("m7", "Standup at ten", ann, HoursBefore (2)))}");
+Console.WriteLine ($"update d9 with a message: {adapter.UpdateDialogWithMessage ("d9", new Message ("m8", "Lost", ann, date))}");
+Console.WriteLine ("rows after updates:\n" + dialogsList.Rows);
+adapter.SortByLastMessageDate ();
+Console.WriteLine ("rows by last message, newest first:\n" + dialogsList.Rows);
+adapter.Sort (new ByName ());
+Console.WriteLine ("rows by name (C# comparator):\n" + dialogsList.Rows);
+var printer = new ClickPrinter ();
+adapter.OnDialogClickListener = printer;
+adapter.SetOnDialogLongClickListener (printer);
+adapter.OnDialogViewClickListener = printer;
+adapter.OnDialogViewLongClickListener = printer;
+Console.WriteLine ($"listeners read back: {adapter.OnDialogClickListener == printer && adapter.OnLongItemClickListener == printer && adapter.OnDialogViewClickListener == printer && adapter.OnDialogViewLongClickListener == printer}");
+dialogsList.SetAdapter (adapter);
+dialogsList.GetRow (0).PerformClick ();
+dialogsList.GetRow (1).PerformLongClick ();
+adapter.DialogClick += (sender, e) => Console.WriteLine ("event DialogClick: " + ((IDialog) e.P0).DialogName);
+adapter.DialogLongClick += (sender, e) => Console.WriteLine ("event DialogLongClick: " + ((IDialog) e.P0).DialogName);
+adapter.DialogViewClick += (sender, e) => Console.WriteLine ($"event DialogViewClick: {((IDialog) e.P1).DialogName} on view {e.P0.Id:x}");
+adapter.DialogViewLongClick += (sender, e) => Console.WriteLine ($"event DialogViewLongClick: {((IDialog) e.P1).DialogName} on view {e.P0.Id:x}");
+dialogsList.SetAdapter (adapter);
+dialogsList.GetRow (2).PerformClick ();
+dialogsList.GetRow (3).PerformLongClick ();
+adapter.SetDatesFormatter (new DayFormatter ());
+dialogsList.SetAdapter (adapter);
+Console.WriteLine ("rows with a C# dates formatter:\n" + dialogsList.Rows);
+adapter.DeleteById ("d2");
+Console.WriteLine ($"after DeleteById d2: {adapter.ItemCount} dialogs\n" + dialogsList.Rows);
+adapter.Clear ();
+Console.WriteLine ($"after Clear: {adapter.ItemCount} dialogs, empty: {adapter.IsEmpty}");
+
 class DayFormatter : Java.Lang.Object, DateFormatter.IFormatter
 {
 	public string Format (Java.Util.Date date) => DateFormatter.IsToday (date) ? "today" : DateFormatter.IsYesterday (date) ? "yesterday" : DateFormatter.Format (date, DateFormatter.Template.StringDayMonth);
@@ -69,4 +104,20 @@ class NameHolder : DialogsListAdapter.BaseDialogViewHolder
 	public static int NameId;
 	public NameHolder (View itemView) : base (itemView) { }
 	public override void OnBind (Java.Lang.Object dialog) => ((TextView) ItemView.FindViewById (NameId)).Text = "* " + ((IDialog) dialog).DialogName;
+}
+
+// The app's order of dialogs: by name.
+class ByName : Java.Lang.Object, Java.Util.IComparator
+{
+	public int Compare (Java.Lang.Object a, Java.Lang.Object b) => string.CompareOrdinal (((IDialog) a).DialogName, ((IDialog) b).DialogName);
+}
+
+// Prints each click on a row that the Java side reports.
+class ClickPrinter : Java.Lang.Object, DialogsListAdapter.IOnDialogClickListener, DialogsListAdapter.IOnDialogLongClickListener,
+	DialogsListAdapter.IOnDialogViewClickListener, DialogsListAdapter.IOnDialogViewLongClickListener
+{
+	public void OnDialogClick (Java.Lang.Object dialog) => Console.WriteLine ("listener OnDialogClick: " + ((IDialog) dialog).DialogName);
+	public void OnDialogLongClick (Java.Lang.Object dialog) => Console.WriteLine ("listener OnDialogLongClick: " + ((IDialog) dialog).DialogName);
+	public void OnDialogViewClick (View view, Java.Lang.Object dialog) => Console.WriteLine ($"listener OnDialogViewClick: {((IDialog) dialog).DialogName} on view {view.Id:x}");
+	public void OnDialogViewLongClick (View view, Java.Lang.Object dialog) => Console.WriteLine ($"listener OnDialogViewLongClick: {((IDialog) dialog).DialogName} on view {view.Id:x}");
 }

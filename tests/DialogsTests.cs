@@ -108,4 +108,110 @@ public class DialogsTests
 		Assert.Empty (first.Loaded);
 		Assert.Equal (new [] { (Id ("dialogAvatar"), "a.png") }, second.Loaded);
 	}
+
+	static (DialogsListAdapter adapter, DialogsList list) Shown (params Dialog [] dialogs)
+	{
+		var adapter = new DialogsListAdapter (null);
+		adapter.SetItems (dialogs);
+		var list = new DialogsList (context);
+		list.SetAdapter (adapter);
+		return (adapter, list);
+	}
+
+	[Fact]
+	public void UpdatesShowInTheRowsAndAnUnknownIdChangesNothing ()
+	{
+		var (adapter, list) = Shown (WithMessage ("a", "one"), WithMessage ("b", "two"));
+		adapter.UpdateItem (0, WithMessage ("a", "one, edited"));
+		adapter.UpdateItemById (WithMessage ("b", "two, edited"));
+		adapter.UpdateItemById (WithMessage ("z", "nobody"));
+		Assert.Equal ("A | 1 June 2020 | one, edited\nB | 1 June 2020 | two, edited", list.Rows);
+		Assert.True (adapter.UpdateDialogWithMessage ("a", new Message ("m", "newest", ann, Clock.At (2020, 6, 2, 8, 0))));
+		Assert.False (adapter.UpdateDialogWithMessage ("z", new Message ("m", "lost", ann, Clock.At (2020, 6, 2, 8, 0))));
+		Assert.Equal ("A | 2 June 2020 | newest\nB | 1 June 2020 | two, edited", list.Rows);
+	}
+
+	[Fact]
+	public void DeleteByIdRemovesThatDialogAndClearEmptiesTheList ()
+	{
+		var (adapter, list) = Shown (new Dialog ("a", "A"), new Dialog ("b", "B"), new Dialog ("c", "C"));
+		adapter.DeleteById ("b");
+		adapter.DeleteById ("z");
+		Assert.Equal ("A\nC", list.Rows);
+		adapter.Clear ();
+		Assert.True (adapter.IsEmpty);
+		Assert.Equal ("", list.Rows);
+	}
+
+	class ByNameDescending : Java.Lang.Object, Java.Util.IComparator
+	{
+		public int Compare (Java.Lang.Object a, Java.Lang.Object b) => string.CompareOrdinal (((IDialog) b).DialogName, ((IDialog) a).DialogName);
+	}
+
+	[Fact]
+	public void SortsNewestLastMessageFirstWithoutMessageLastOrByAComparator ()
+	{
+		Dialog At (string id, int day) => new Dialog (id, id.ToUpper (), new Message ("m", id, ann, Clock.At (2020, 6, day, 8, 0)));
+		var (adapter, list) = Shown (At ("b", 1), new Dialog ("n", "N"), At ("a", 3), At ("c", 2));
+		adapter.SortByLastMessageDate ();
+		Assert.Equal ("A | 3 June 2020 | a\nC | 2 June 2020 | c\nB | 1 June 2020 | b\nN", list.Rows);
+		adapter.Sort (new ByNameDescending ());
+		Assert.Equal ("N\nC | 2 June 2020 | c\nB | 1 June 2020 | b\nA | 3 June 2020 | a", list.Rows);
+	}
+
+	class Clicks : Java.Lang.Object, DialogsListAdapter.IOnDialogClickListener, DialogsListAdapter.IOnDialogLongClickListener,
+		DialogsListAdapter.IOnDialogViewClickListener, DialogsListAdapter.IOnDialogViewLongClickListener
+	{
+		public readonly List<string> Seen = new List<string> ();
+		public void OnDialogClick (Java.Lang.Object dialog) => Seen.Add ("click " + ((IDialog) dialog).Id);
+		public void OnDialogLongClick (Java.Lang.Object dialog) => Seen.Add ("long " + ((IDialog) dialog).Id);
+		public void OnDialogViewClick (View view, Java.Lang.Object dialog) => Seen.Add ($"view click {((IDialog) dialog).Id} {view.Id == Id ("dialogRootLayout")}");
+		public void OnDialogViewLongClick (View view, Java.Lang.Object dialog) => Seen.Add ($"view long {((IDialog) dialog).Id} {view.Id == Id ("dialogRootLayout")}");
+	}
+
+	[Fact]
+	public void ClicksOnARowReachTheListenersAndTheEventsUntilTheLastHandlerGoes ()
+	{
+		var clicks = new Clicks ();
+		var adapter = new DialogsListAdapter (null);
+		adapter.SetItems (new List<Dialog> { new Dialog ("a", "A"), new Dialog ("b", "B") });
+		adapter.OnDialogClickListener = clicks;
+		adapter.SetOnDialogLongClickListener (clicks);
+		adapter.OnDialogViewClickListener = clicks;
+		adapter.OnDialogViewLongClickListener = clicks;
+		Assert.Same (clicks, adapter.OnLongItemClickListener);
+		var list = new DialogsList (context);
+		list.SetAdapter (adapter);
+		list.GetRow (0).PerformClick ();
+		list.GetRow (1).PerformLongClick ();
+		Assert.Equal (new [] { "click a", "view click a True", "long b", "view long b True" }, clicks.Seen);
+
+		var events = new List<string> ();
+		EventHandler<DialogsListAdapter.DialogClickEventArgs> click = (sender, e) => events.Add ("click " + ((IDialog) e.P0).Id);
+		adapter.DialogClick += click;
+		adapter.DialogLongClick += (sender, e) => events.Add ("long " + ((IDialog) e.P0).Id);
+		adapter.DialogViewClick += (sender, e) => events.Add ("view click " + ((IDialog) e.P1).Id);
+		adapter.DialogViewLongClick += (sender, e) => events.Add ("view long " + ((IDialog) e.P1).Id + (sender == adapter));
+		list.SetAdapter (adapter);
+		list.GetRow (1).PerformClick ();
+		list.GetRow (0).PerformLongClick ();
+		Assert.Equal (new [] { "click b", "view click b", "long a", "view long aTrue" }, events);
+		adapter.DialogClick -= click;
+		Assert.Null (adapter.OnDialogClickListener);
+	}
+
+	class Weekday : Java.Lang.Object, Com.Talmelix.Chatkit.Utils.DateFormatter.IFormatter
+	{
+		public string Format (Java.Util.Date date) => Com.Talmelix.Chatkit.Utils.DateFormatter.Format (date, "EEEE");
+	}
+
+	[Fact]
+	public void DatesFormatterReplacesTheDefaultDateOfTheRows ()
+	{
+		var (adapter, list) = Shown (WithMessage ("a", "hi"));
+		Assert.Equal ("A | 1 June 2020 | hi", list.Rows);
+		adapter.SetDatesFormatter (new Weekday ());
+		list.SetAdapter (adapter);
+		Assert.Equal ("A | Monday | hi", list.Rows);
+	}
 }

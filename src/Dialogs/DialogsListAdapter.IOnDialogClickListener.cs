@@ -162,5 +162,32 @@ namespace Com.Talmelix.Chatkit.Dialogs
 				return value.Handler == null;
 			}
 		}
+
+		// The implementor behind the DialogClick event, held weakly.
+		WeakReference weak_implementor_IOnDialogClickListener;
+
+		// C# event over the Java dialog-click listener; the first handler sets one implementor on the
+		// adapter and removing the last one unsets it.
+		public event EventHandler<DialogClickEventArgs> DialogClick {
+			add {
+				global::Java.Interop.EventHelper.AddEventHandler<IOnDialogClickListener, IOnDialogClickListenerImplementor> (
+						ref weak_implementor_IOnDialogClickListener,
+						__CreateIOnDialogClickListenerImplementor,
+						__v => OnDialogClickListener = __v,
+						__h => __h.Handler += value);
+			}
+			remove {
+				global::Java.Interop.EventHelper.RemoveEventHandler<IOnDialogClickListener, IOnDialogClickListenerImplementor> (
+						ref weak_implementor_IOnDialogClickListener,
+						IOnDialogClickListenerImplementor.__IsEmpty,
+						__v => OnDialogClickListener = null,
+						__h => __h.Handler -= value);
+			}
+		}
+
+		IOnDialogClickListenerImplementor __CreateIOnDialogClickListenerImplementor ()
+		{
+			return new IOnDialogClickListenerImplementor (this);
+		}
 	}
 }

@@ -157,5 +157,32 @@ namespace Com.Talmelix.Chatkit.Dialogs
 				return value.Handler == null;
 			}
 		}
+
+		// The implementor behind the DialogLongClick event, held weakly.
+		WeakReference weak_implementor_IOnDialogLongClickListener;
+
+		// C# event over the Java dialog long-press listener; the first handler sets one implementor on the
+		// adapter and removing the last one unsets it.
+		public event EventHandler<DialogLongClickEventArgs> DialogLongClick {
+			add {
+				global::Java.Interop.EventHelper.AddEventHandler<IOnDialogLongClickListener, IOnDialogLongClickListenerImplementor> (
+						ref weak_implementor_IOnDialogLongClickListener,
+						__CreateIOnDialogLongClickListenerImplementor,
+						SetOnDialogLongClickListener,
+						__h => __h.Handler += value);
+			}
+			remove {
+				global::Java.Interop.EventHelper.RemoveEventHandler<IOnDialogLongClickListener, IOnDialogLongClickListenerImplementor> (
+						ref weak_implementor_IOnDialogLongClickListener,
+						IOnDialogLongClickListenerImplementor.__IsEmpty,
+						__v => SetOnDialogLongClickListener (null),
+						__h => __h.Handler -= value);
+			}
+		}
+
+		IOnDialogLongClickListenerImplementor __CreateIOnDialogLongClickListenerImplementor ()
+		{
+			return new IOnDialogLongClickListenerImplementor (this);
+		}
 	}
 }

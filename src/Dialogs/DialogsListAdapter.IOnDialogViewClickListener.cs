@@ -163,5 +163,32 @@ namespace Com.Talmelix.Chatkit.Dialogs
 				return value.Handler == null;
 			}
 		}
+
+		// The implementor behind the DialogViewClick event, held weakly.
+		WeakReference weak_implementor_IOnDialogViewClickListener;
+
+		// C# event over the Java view-click listener; the first handler sets one implementor on the
+		// adapter and removing the last one unsets it.
+		public event EventHandler<DialogViewClickEventArgs> DialogViewClick {
+			add {
+				global::Java.Interop.EventHelper.AddEventHandler<IOnDialogViewClickListener, IOnDialogViewClickListenerImplementor> (
+						ref weak_implementor_IOnDialogViewClickListener,
+						__CreateIOnDialogViewClickListenerImplementor,
+						__v => OnDialogViewClickListener = __v,
+						__h => __h.Handler += value);
+			}
+			remove {
+				global::Java.Interop.EventHelper.RemoveEventHandler<IOnDialogViewClickListener, IOnDialogViewClickListenerImplementor> (
+						ref weak_implementor_IOnDialogViewClickListener,
+						IOnDialogViewClickListenerImplementor.__IsEmpty,
+						__v => OnDialogViewClickListener = null,
+						__h => __h.Handler -= value);
+			}
+		}
+
+		IOnDialogViewClickListenerImplementor __CreateIOnDialogViewClickListenerImplementor ()
+		{
+			return new IOnDialogViewClickListenerImplementor (this);
+		}
 	}
 }

@@ -161,5 +161,32 @@ namespace Com.Talmelix.Chatkit.Dialogs
 				return value.Handler == null;
 			}
 		}
+
+		// The implementor behind the DialogViewLongClick event, held weakly.
+		WeakReference weak_implementor_IOnDialogViewLongClickListener;
+
+		// C# event over the Java view long-press listener; the first handler sets one implementor on the
+		// adapter and removing the last one unsets it.
+		public event EventHandler<DialogViewLongClickEventArgs> DialogViewLongClick {
+			add {
+				global::Java.Interop.EventHelper.AddEventHandler<IOnDialogViewLongClickListener, IOnDialogViewLongClickListenerImplementor> (
+						ref weak_implementor_IOnDialogViewLongClickListener,
+						__CreateIOnDialogViewLongClickListenerImplementor,
+						__v => OnDialogViewLongClickListener = __v,
+						__h => __h.Handler += value);
+			}
+			remove {
+				global::Java.Interop.EventHelper.RemoveEventHandler<IOnDialogViewLongClickListener, IOnDialogViewLongClickListenerImplementor> (
+						ref weak_implementor_IOnDialogViewLongClickListener,
+						IOnDialogViewLongClickListenerImplementor.__IsEmpty,
+						__v => OnDialogViewLongClickListener = null,
+						__h => __h.Handler -= value);
+			}
+		}
+
+		IOnDialogViewLongClickListenerImplementor __CreateIOnDialogViewLongClickListenerImplementor ()
+		{
+			return new IOnDialogViewLongClickListenerImplementor (this);
+		}
 	}
 }

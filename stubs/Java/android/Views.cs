@@ -75,12 +75,13 @@ namespace JavaSide
 		public JViewHolder (JView itemView) { this.itemView = itemView; }
 	}
 
-	// The adapter side of a recycler view: a Java-side adapter tells its list of changes.
+	// The adapter side of a recycler view: a Java-side adapter tells the lists that show it of
+	// changes.
 	[JavaClass ("androidx/recyclerview/widget/RecyclerView$Adapter")]
 	public abstract class JAdapter : JObject
 	{
-		public JRecyclerView List;
-		public void notifyDataSetChanged () => List?.Refresh ();
+		public readonly List<JRecyclerView> Lists = new List<JRecyclerView> ();
+		public void notifyDataSetChanged () => Lists.ForEach (list => list.Refresh ());
 		public abstract object CreateHolder (JViewGroup parent, int position);
 		public abstract void BindHolder (object holder, int position);
 	}
@@ -95,8 +96,10 @@ namespace JavaSide
 
 		public void SetAdapter (JAdapter value)
 		{
+			adapter?.Lists.Remove (this);
 			adapter = value;
-			adapter.List = this;
+			adapter.Lists.Remove (this);
+			adapter.Lists.Add (this);
 			Refresh ();
 		}
 

@@ -3,6 +3,7 @@
 // reaches dialogs, messages, users, the image loader and formatters only through Java calls, so
 // managed ones answer through their connectors.
 using System.Collections.Generic;
+using System.Linq;
 
 namespace JavaSide
 {
@@ -39,7 +40,10 @@ namespace JavaSide
 	public class JDialogsListAdapter : JAdapter
 	{
 		const string Holder = "Lcom/talmelix/chatkit/dialogs/DialogsListAdapter$BaseDialogViewHolder;";
+		const string On = "Lcom/talmelix/chatkit/dialogs/DialogsListAdapter$On";
+		const string Dialog = "Lcom/talmelix/chatkit/commons/models/IDialog;";
 		List<object> items = new List<object> ();
+		object onDialogClickListener, onLongItemClickListener, onDialogViewClickListener, onDialogViewLongClickListener;
 		readonly int itemLayoutId;
 		readonly JClass holderClass;
 		object imageLoader;
@@ -69,6 +73,15 @@ namespace JavaSide
 		[Sig ("(Lcom/talmelix/chatkit/utils/DateFormatter$Formatter;)V")]
 		public void setDatesFormatter (object value) => datesFormatter = value;
 
+		[Sig ("()" + On + "DialogClickListener;")] public object getOnDialogClickListener () => onDialogClickListener;
+		[Sig ("(" + On + "DialogClickListener;)V")] public void setOnDialogClickListener (object value) => onDialogClickListener = value;
+		[Sig ("()" + On + "DialogLongClickListener;")] public object getOnLongItemClickListener () => onLongItemClickListener;
+		[Sig ("(" + On + "DialogLongClickListener;)V")] public void setOnDialogLongClickListener (object value) => onLongItemClickListener = value;
+		[Sig ("()" + On + "DialogViewClickListener;")] public object getOnDialogViewClickListener () => onDialogViewClickListener;
+		[Sig ("(" + On + "DialogViewClickListener;)V")] public void setOnDialogViewClickListener (object value) => onDialogViewClickListener = value;
+		[Sig ("()" + On + "DialogViewLongClickListener;")] public object getOnDialogViewLongClickListener () => onDialogViewLongClickListener;
+		[Sig ("(" + On + "DialogViewLongClickListener;)V")] public void setOnDialogViewLongClickListener (object value) => onDialogViewLongClickListener = value;
+
 		[Sig ("(Ljava/util/List;)V")]
 		public void setItems (JList list)
 		{
@@ -97,6 +110,67 @@ namespace JavaSide
 			notifyDataSetChanged ();
 		}
 
+		[Sig ("(I" + Dialog + ")V")]
+		public void updateItem (int position, object dialog)
+		{
+			items [position] = dialog;
+			notifyDataSetChanged ();
+		}
+
+		// Replaces the dialog with the same id; a dialog of an unknown id changes nothing.
+		[Sig ("(" + Dialog + ")V")]
+		public void updateItemById (object dialog)
+		{
+			int position = IndexOf (J.Str (dialog, "getId"));
+			if (position >= 0)
+				updateItem (position, dialog);
+		}
+
+		// Sets the message as the last one of the dialog with the id; false when there is none.
+		[Sig ("(Ljava/lang/String;Lcom/talmelix/chatkit/commons/models/IMessage;)Z")]
+		public bool updateDialogWithMessage (string dialogId, object message)
+		{
+			int position = IndexOf (dialogId);
+			if (position < 0)
+				return false;
+			J.Call (items [position], "setLastMessage", "(Lcom/talmelix/chatkit/commons/models/IMessage;)V", message);
+			notifyDataSetChanged ();
+			return true;
+		}
+
+		[Sig ("(Ljava/lang/String;)V")]
+		public void deleteById (string id)
+		{
+			items.RemoveAll (dialog => J.Str (dialog, "getId") == id);
+			notifyDataSetChanged ();
+		}
+
+		[Sig ("()V")]
+		public void clear ()
+		{
+			items.Clear ();
+			notifyDataSetChanged ();
+		}
+
+		// A stable sort, as Java's List.sort.
+		[Sig ("(Ljava/util/Comparator;)V")]
+		public void sort (object comparator)
+		{
+			items = items.OrderBy (dialog => dialog, Comparer<object>.Create ((a, b) => (int) J.Call (comparator, "compare", "(Ljava/lang/Object;Ljava/lang/Object;)I", a, b))).ToList ();
+			notifyDataSetChanged ();
+		}
+
+		// Newest last message first; dialogs without a last message go to the end.
+		[Sig ("()V")]
+		public void sortByLastMessageDate ()
+		{
+			items = items.OrderByDescending (dialog => J.Call (dialog, "getLastMessage", "()Lcom/talmelix/chatkit/commons/models/IMessage;") is object message
+				? ((JDate) J.Call (message, "getCreatedAt", "()Ljava/util/Date;")).getTime () : long.MinValue).ToList ();
+			notifyDataSetChanged ();
+		}
+
+		int IndexOf (string id) => items.FindIndex (dialog => J.Str (dialog, "getId") == id);
+
 		// A holder of the adapter's holder class around a new row of its layout.
 		[Sig ("(Landroid/view/ViewGroup;I)" + Holder)]
 		public JBaseDialogViewHolder onCreateViewHolder (JViewGroup parent, int viewType)
@@ -109,6 +183,10 @@ namespace JavaSide
 		{
 			holder.imageLoader = imageLoader;
 			J.Call (holder, "setDatesFormatter", "(Lcom/talmelix/chatkit/utils/DateFormatter$Formatter;)V", datesFormatter);
+			J.Call (holder, "setOnDialogClickListener", "(" + On + "DialogClickListener;)V", onDialogClickListener);
+			J.Call (holder, "setOnLongItemClickListener", "(" + On + "DialogLongClickListener;)V", onLongItemClickListener);
+			J.Call (holder, "setOnDialogViewClickListener", "(" + On + "DialogViewClickListener;)V", onDialogViewClickListener);
+			J.Call (holder, "setOnDialogViewLongClickListener", "(" + On + "DialogViewLongClickListener;)V", onDialogViewLongClickListener);
 			if (holder is JDialogViewHolder row)
 				row.dialogStyle = dialogStyle;
 			J.Call (holder, "onBind", "(Ljava/lang/Object;)V", items [position]);
@@ -128,6 +206,12 @@ namespace JavaSide
 
 		[Sig ("(Lcom/talmelix/chatkit/utils/DateFormatter$Formatter;)V")]
 		public void setDatesFormatter (object value) => datesFormatter = value;
+
+		const string On = "Lcom/talmelix/chatkit/dialogs/DialogsListAdapter$On";
+		[Sig ("(" + On + "DialogClickListener;)V")] public void setOnDialogClickListener (object value) => onDialogClickListener = value;
+		[Sig ("(" + On + "DialogLongClickListener;)V")] public void setOnLongItemClickListener (object value) => onLongItemClickListener = value;
+		[Sig ("(" + On + "DialogViewClickListener;)V")] public void setOnDialogViewClickListener (object value) => onDialogViewClickListener = value;
+		[Sig ("(" + On + "DialogViewLongClickListener;)V")] public void setOnDialogViewLongClickListener (object value) => onDialogViewLongClickListener = value;
 	}
 
 	[JavaClass ("com/talmelix/chatkit/dialogs/DialogsListAdapter$DialogViewHolder")]
@@ -171,6 +255,21 @@ namespace JavaSide
 			int unread = (int) J.Call (dialog, "getUnreadCount", "()I");
 			tvBubble.Visibility = unread > 0 ? JView.VISIBLE : JView.GONE;
 			tvBubble.Text = unread.ToString ();
+			root.OnClick = () => {
+				Notify (onDialogClickListener, "onDialogClick", dialog);
+				Notify (onDialogViewClickListener, "onDialogViewClick", root, dialog);
+			};
+			root.OnLongClick = () => {
+				Notify (onLongItemClickListener, "onDialogLongClick", dialog);
+				Notify (onDialogViewLongClickListener, "onDialogViewLongClick", root, dialog);
+			};
+		}
+
+		// Tells a listener, when one is set, of a click on the row (with the view for a view listener).
+		static void Notify (object listener, string method, params object [] args)
+		{
+			if (listener != null)
+				J.Call (listener, method, args.Length == 1 ? "(Lcom/talmelix/chatkit/commons/models/IDialog;)V" : "(Landroid/view/View;Lcom/talmelix/chatkit/commons/models/IDialog;)V", args);
 		}
 
 		// The dates formatter's text, or by default the time for today, else the day and month,
