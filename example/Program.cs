@@ -7,6 +7,7 @@ using Android.Widget;
 using Com.Talmelix.Chatkit.Commons;
 using Com.Talmelix.Chatkit.Commons.Models;
 using Com.Talmelix.Chatkit.Dialogs;
+using Com.Talmelix.Chatkit.Messages;
 using Com.Talmelix.Chatkit.Utils;
 
 var input = args.Length > 0 ? DateTime.Parse (args [0]) : DateTime.Now;
@@ -93,6 +94,43 @@ Console.WriteLine ($"after DeleteById d2: {adapter.ItemCount} dialogs\n" + dialo
 adapter.Clear ();
 Console.WriteLine ($"after Clear: {adapter.ItemCount} dialogs, empty: {adapter.IsEmpty}");
 
+// Messages: newest first with a header a day, rows bound from C#, a C# date headers formatter, and
+// the app's holders and layouts.
+void PrintMessages (string title, MessagesListAdapter messages)
+{
+	Console.WriteLine ($"{title} ({messages.ItemCount} rows, empty: {messages.IsEmpty}):");
+	for (int i = 0; i < messages.ItemCount; i++) {
+		var row = messages.OnCreateViewHolder (new ViewGroup (context), messages.GetItemViewType (i));
+		messages.OnBindViewHolder (row, i);
+		Console.WriteLine ($"  {row.GetType ().Name}: {row.ItemView}");
+	}
+}
+var chat = new MessagesListAdapter ("u2", loader);
+PrintMessages ("messages, none yet", chat);
+chat.AddToEnd (new List<Message> { new Message ("t3", "Lunch at one?", ann, HoursBefore (22)), new Message ("t2", "Morning", bob, HoursBefore (23)) }, false);
+chat.AddToEnd (new List<Message> { new Message ("t0", "Hi Bob", ann, HoursBefore (50)), new Message ("t1", "Hi Ann", bob, HoursBefore (49)) }, true);
+chat.AddToStart (new Message ("t4", "Here", ann, HoursBefore (1)), true);
+chat.AddToStart (new ImageMessage ("t5", "The view", bob, date, "view.jpg"), false);
+loader.Loaded.Clear ();
+PrintMessages ("messages, newest first", chat);
+Console.WriteLine ("images loaded: " + string.Join (", ", loader.Loaded.Select (image => image.url)));
+chat.SetDateHeadersFormatter (new DayFormatter ());
+PrintMessages ("messages with a C# date headers formatter", chat);
+#pragma warning disable CS0618 // HoldersConfig and its holders are deprecated in the bound library
+var config = new MessagesListAdapter.HoldersConfig ();
+config.SetIncoming (Java.Lang.Class.FromType (typeof (MessagesListAdapter.IncomingMessageViewHolder)), resources.GetIdentifier ("item_outcoming_text_message", "layout", null));
+config.SetIncomingHolder (Java.Lang.Class.FromType (typeof (MessagesListAdapter.IncomingMessageViewHolder)));
+config.SetIncomingLayout (resources.GetIdentifier ("item_incoming_text_message", "layout", null));
+config.SetOutcoming (Java.Lang.Class.FromType (typeof (MessagesListAdapter.OutcomingMessageViewHolder)), resources.GetIdentifier ("item_incoming_text_message", "layout", null));
+config.SetOutcomingHolder (Java.Lang.Class.FromType (typeof (StarHolder)));
+config.SetOutcomingLayout (resources.GetIdentifier ("item_outcoming_text_message", "layout", null));
+config.SetDateHeader (Java.Lang.Class.FromType (typeof (DayHeader)), resources.GetIdentifier ("item_date_header", "layout", null));
+#pragma warning restore CS0618
+StarHolder.TextId = resources.GetIdentifier ("messageText", "id", null);
+var customChat = new MessagesListAdapter ("u2", config, loader);
+customChat.AddToEnd (new List<Message> { new Message ("t7", "Yes", bob, HoursBefore (1)), new Message ("t6", "Coffee?", ann, HoursBefore (2)) }, false);
+PrintMessages ("messages by the app's holders", customChat);
+
 class DayFormatter : Java.Lang.Object, DateFormatter.IFormatter
 {
 	public string Format (Java.Util.Date date) => DateFormatter.IsToday (date) ? "today" : DateFormatter.IsYesterday (date) ? "yesterday" : DateFormatter.Format (date, DateFormatter.Template.StringDayMonth);
@@ -120,4 +158,28 @@ class ClickPrinter : Java.Lang.Object, DialogsListAdapter.IOnDialogClickListener
 	public void OnDialogLongClick (Java.Lang.Object dialog) => Console.WriteLine ("listener OnDialogLongClick: " + ((IDialog) dialog).DialogName);
 	public void OnDialogViewClick (View view, Java.Lang.Object dialog) => Console.WriteLine ($"listener OnDialogViewClick: {((IDialog) dialog).DialogName} on view {view.Id:x}");
 	public void OnDialogViewLongClick (View view, Java.Lang.Object dialog) => Console.WriteLine ($"listener OnDialogViewLongClick: {((IDialog) dialog).DialogName} on view {view.Id:x}");
+}
+
+#pragma warning disable CS0618 // the bound library's holders are deprecated
+// The app's holder of its own messages: the library's row, starred.
+class StarHolder : MessagesListAdapter.OutcomingMessageViewHolder
+{
+	public static int TextId;
+	public StarHolder (View itemView) : base (itemView) { }
+	public override void OnBind (Java.Lang.Object message)
+	{
+		base.OnBind (message);
+		((TextView) ItemView.FindViewById (TextId)).Text += " *";
+	}
+}
+
+// The app's date header: the library's, between dashes.
+class DayHeader : MessagesListAdapter.DefaultDateHeaderViewHolder
+{
+	public DayHeader (View itemView) : base (itemView) { }
+	public override void OnBindMessage (Java.Util.Date date)
+	{
+		base.OnBindMessage (date);
+		Text.Text = "-- " + Text.Text + " --";
+	}
 }

@@ -22,6 +22,12 @@ class Message : Java.Lang.Object, IMessage
 	public Java.Util.Date CreatedAt { get; }
 }
 
+class ImageMessage : Message, IMessageContentTypeImage
+{
+	public ImageMessage (string id, string text, IUser user, Java.Util.Date createdAt, string imageUrl) : base (id, text, user, createdAt) { ImageUrl = imageUrl; }
+	public string ImageUrl { get; }
+}
+
 class Dialog : Java.Lang.Object, IDialog
 {
 	public Dialog (string id, string name, Message lastMessage = null, int unreadCount = 0)

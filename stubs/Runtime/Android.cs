@@ -112,6 +112,8 @@ namespace AndroidX.RecyclerView.Widget
 			protected Adapter (IntPtr handle, JniHandleOwnership transfer) : base (handle, transfer) { }
 
 			public abstract int ItemCount { get; }
+			// The view type of the row at a position, as the Java side's adapter gives it.
+			public virtual int GetItemViewType (int position) => (int) J.Call (JNIEnv.Deref (Handle), "getItemViewType", "(I)I", position);
 			public abstract void OnBindViewHolder (ViewHolder holder, int position);
 			public abstract ViewHolder OnCreateViewHolder (Android.Views.ViewGroup parent, int viewType);
 		}

@@ -251,7 +251,8 @@ namespace JavaSide
 						return false;
 					var parts = reg.Connector.Split (new [] { ':' }, 2);
 					var handlerType = parts.Length > 1 ? Type.GetType (parts [1].Replace ('/', '+'), true) : t;
-					var getter = handlerType.GetMethod (parts [0], BindingFlags.Static | BindingFlags.Public | BindingFlags.NonPublic);
+					// An override's connector may name the handler of the class that declared the method.
+					var getter = JClass.Hierarchy (handlerType).Select (h => h.GetMethod (parts [0], BindingFlags.Static | BindingFlags.Public | BindingFlags.NonPublic)).First (g => g != null);
 					handler = (Delegate) getter.Invoke (null, null);
 					return true;
 				}

@@ -82,6 +82,7 @@ namespace JavaSide
 	{
 		public readonly List<JRecyclerView> Lists = new List<JRecyclerView> ();
 		public void notifyDataSetChanged () => Lists.ForEach (list => list.Refresh ());
+		[Sig ("(I)I")] public virtual int getItemViewType (int position) => 0;
 		public abstract object CreateHolder (JViewGroup parent, int position);
 		public abstract void BindHolder (object holder, int position);
 	}
