@@ -3219,6 +3219,30 @@ namespace Com.Talmelix.Chatkit.Messages
 				GC.KeepAlive (p0);
 			}
 
+			WeakReference weak_implementor_SetOnMessageClickListener;
+
+			public event EventHandler<MessageClickEventArgs> MessageClick {
+				add {
+					global::Java.Interop.EventHelper.AddEventHandler<IOnMessageClickListener, IOnMessageClickListenerImplementor> (
+							ref weak_implementor_SetOnMessageClickListener,
+							__CreateIOnMessageClickListenerImplementor,
+							SetOnMessageClickListener,
+							__h => __h.Handler += value);
+				}
+				remove {
+					global::Java.Interop.EventHelper.RemoveEventHandler<IOnMessageClickListener, IOnMessageClickListenerImplementor> (
+							ref weak_implementor_SetOnMessageClickListener,
+							IOnMessageClickListenerImplementor.__IsEmpty,
+							__v => SetOnMessageClickListener (null),
+							__h => __h.Handler -= value);
+				}
+			}
+
+			IOnMessageClickListenerImplementor __CreateIOnMessageClickListenerImplementor ()
+			{
+				return new IOnMessageClickListenerImplementor (this);
+			}
+
 			// Delegate for Java calls of setOnMessageLongClickListener on a managed subclass.
 			static Delegate cb_setOnMessageLongClickListener_Lcom_talmelix_chatkit_messages_MessagesListAdapter_OnMessageLongClickListener_;
 #pragma warning disable 0169
@@ -3256,6 +3280,30 @@ namespace Com.Talmelix.Chatkit.Messages
 					JNIEnv.CallNonvirtualVoidMethod  (Handle, ThresholdClass, JNIEnv.GetMethodID (ThresholdClass, "setOnMessageLongClickListener", "(Lcom/talmelix/chatkit/messages/MessagesListAdapter$OnMessageLongClickListener;)V"), __args);
 				// Keeps the listener wrapper alive until Java returns.
 				GC.KeepAlive (p0);
+			}
+
+			WeakReference weak_implementor_SetOnMessageLongClickListener;
+
+			public event EventHandler<MessageLongClickEventArgs> MessageLongClick {
+				add {
+					global::Java.Interop.EventHelper.AddEventHandler<IOnMessageLongClickListener, IOnMessageLongClickListenerImplementor> (
+							ref weak_implementor_SetOnMessageLongClickListener,
+							__CreateIOnMessageLongClickListenerImplementor,
+							SetOnMessageLongClickListener,
+							__h => __h.Handler += value);
+				}
+				remove {
+					global::Java.Interop.EventHelper.RemoveEventHandler<IOnMessageLongClickListener, IOnMessageLongClickListenerImplementor> (
+							ref weak_implementor_SetOnMessageLongClickListener,
+							IOnMessageLongClickListenerImplementor.__IsEmpty,
+							__v => SetOnMessageLongClickListener (null),
+							__h => __h.Handler -= value);
+				}
+			}
+
+			IOnMessageLongClickListenerImplementor __CreateIOnMessageLongClickListenerImplementor ()
+			{
+				return new IOnMessageLongClickListenerImplementor (this);
 			}
 
 			// Delegate for Java calls of setOnMessageViewClickListener on a managed subclass.
@@ -3297,6 +3345,30 @@ namespace Com.Talmelix.Chatkit.Messages
 				GC.KeepAlive (p0);
 			}
 
+			WeakReference weak_implementor_SetOnMessageViewClickListener;
+
+			public event EventHandler<MessageViewClickEventArgs> MessageViewClick {
+				add {
+					global::Java.Interop.EventHelper.AddEventHandler<IOnMessageViewClickListener, IOnMessageViewClickListenerImplementor> (
+							ref weak_implementor_SetOnMessageViewClickListener,
+							__CreateIOnMessageViewClickListenerImplementor,
+							SetOnMessageViewClickListener,
+							__h => __h.Handler += value);
+				}
+				remove {
+					global::Java.Interop.EventHelper.RemoveEventHandler<IOnMessageViewClickListener, IOnMessageViewClickListenerImplementor> (
+							ref weak_implementor_SetOnMessageViewClickListener,
+							IOnMessageViewClickListenerImplementor.__IsEmpty,
+							__v => SetOnMessageViewClickListener (null),
+							__h => __h.Handler -= value);
+				}
+			}
+
+			IOnMessageViewClickListenerImplementor __CreateIOnMessageViewClickListenerImplementor ()
+			{
+				return new IOnMessageViewClickListenerImplementor (this);
+			}
+
 			// Delegate for Java calls of setOnMessageViewLongClickListener on a managed subclass.
 			static Delegate cb_setOnMessageViewLongClickListener_Lcom_talmelix_chatkit_messages_MessagesListAdapter_OnMessageViewLongClickListener_;
 #pragma warning disable 0169
@@ -3334,6 +3406,30 @@ namespace Com.Talmelix.Chatkit.Messages
 					JNIEnv.CallNonvirtualVoidMethod  (Handle, ThresholdClass, JNIEnv.GetMethodID (ThresholdClass, "setOnMessageViewLongClickListener", "(Lcom/talmelix/chatkit/messages/MessagesListAdapter$OnMessageViewLongClickListener;)V"), __args);
 				// Keeps the listener wrapper alive until Java has returned.
 				GC.KeepAlive (p0);
+			}
+
+			WeakReference weak_implementor_SetOnMessageViewLongClickListener;
+
+			public event EventHandler<MessageViewLongClickEventArgs> MessageViewLongClick {
+				add {
+					global::Java.Interop.EventHelper.AddEventHandler<IOnMessageViewLongClickListener, IOnMessageViewLongClickListenerImplementor> (
+							ref weak_implementor_SetOnMessageViewLongClickListener,
+							__CreateIOnMessageViewLongClickListenerImplementor,
+							SetOnMessageViewLongClickListener,
+							__h => __h.Handler += value);
+				}
+				remove {
+					global::Java.Interop.EventHelper.RemoveEventHandler<IOnMessageViewLongClickListener, IOnMessageViewLongClickListenerImplementor> (
+							ref weak_implementor_SetOnMessageViewLongClickListener,
+							IOnMessageViewLongClickListenerImplementor.__IsEmpty,
+							__v => SetOnMessageViewLongClickListener (null),
+							__h => __h.Handler -= value);
+				}
+			}
+
+			IOnMessageViewLongClickListenerImplementor __CreateIOnMessageViewLongClickListenerImplementor ()
+			{
+				return new IOnMessageViewLongClickListenerImplementor (this);
 			}
 
 			// Delegate for Java calls of unselectAllItems on a managed subclass.

@@ -1,7 +1,8 @@
 // Stand-in for the Java side of com.talmelix.chatkit.messages (MessagesListAdapter, its Wrapper,
 // HoldersConfig and holders, MessageHolders): a small working replacement written from what the
 // bindings call. Items run newest first, each day's messages followed by that day's date header;
-// it reaches messages, users, the image loader and formatters only through Java calls.
+// it reaches messages, users, the image loader, formatters and listeners only through Java calls.
+using System;
 using System.Collections.Generic;
 using System.Linq;
 
@@ -18,13 +19,17 @@ namespace JavaSide
 	[JavaClass ("com/talmelix/chatkit/messages/MessagesListAdapter")]
 	public class JMessagesListAdapter : JAdapter
 	{
-		const string Holder = "Lcom/talmelix/chatkit/commons/ViewHolder;";
+		const string Holder = "Lcom/talmelix/chatkit/commons/ViewHolder;", Message = "Lcom/talmelix/chatkit/commons/models/IMessage;",
+			Listener = "Lcom/talmelix/chatkit/messages/MessagesListAdapter$";
 		public const int VIEW_TYPE_DATE_HEADER = 0, VIEW_TYPE_INCOMING = 1, VIEW_TYPE_OUTCOMING = 2;
+		public static bool isSelectionModeEnabled;
 		readonly List<JWrapper> items = new List<JWrapper> ();
 		readonly string senderId;
 		readonly JMessageHolders holders;
 		readonly object imageLoader;
-		object dateHeadersFormatter;
+		object dateHeadersFormatter, selectionListener, loadMoreListener;
+		object onMessageClickListener, onMessageLongClickListener, onMessageViewClickListener, onMessageViewLongClickListener;
+		readonly Dictionary<int, object> viewClickListeners = new Dictionary<int, object> ();
 
 		[Sig ("(Ljava/lang/String;Lcom/talmelix/chatkit/commons/ImageLoader;)V")]
 		public JMessagesListAdapter (string senderId, object imageLoader) : this (senderId, new JMessageHolders (), imageLoader) { }
@@ -73,6 +78,144 @@ namespace JavaSide
 			notifyDataSetChanged ();
 		}
 
+		// A message keeps its place and shows the new one's content.
+		[Sig ("(" + Message + ")V")]
+		public void update (object message) => update (J.Str (message, "getId"), message);
+
+		[Sig ("(Ljava/lang/String;" + Message + ")V")]
+		public void update (string oldId, object message)
+		{
+			var wrapper = items.Find (w => IsMessage (w, oldId));
+			if (wrapper != null) {
+				wrapper.item = message;
+				notifyDataSetChanged ();
+			}
+		}
+
+		[Sig ("(" + Message + ")V")] public void delete (object message) => deleteById (J.Str (message, "getId"));
+		[Sig ("(Ljava/util/List;)V")] public void delete (JList messages) => deleteByIds (messages.Items.Select (m => (object) J.Str (m, "getId")).ToArray ());
+		[Sig ("(Ljava/lang/String;)V")] public void deleteById (string id) => Remove (w => IsMessage (w, id));
+		[Sig ("([Ljava/lang/String;)V")] public void deleteByIds (object [] ids) => Remove (w => ids.Any (id => IsMessage (w, (string) id)));
+
+		[Sig ("()V")]
+		public void clear ()
+		{
+			items.Clear ();
+			notifyDataSetChanged ();
+		}
+
+		static bool IsMessage (JWrapper wrapper, string id) => !(wrapper.item is JDate) && J.Str (wrapper.item, "getId") == id;
+
+		// Drops the matching messages, then each date header left without a message of its day.
+		void Remove (Predicate<JWrapper> match)
+		{
+			items.RemoveAll (match);
+			for (int i = items.Count - 1; i >= 0; i--)
+				if (items [i].item is JDate && (i == 0 || items [i - 1].item is JDate))
+					items.RemoveAt (i);
+			notifyDataSetChanged ();
+		}
+
+		// Once enabled, a long click on a message starts selection mode, and a click then selects
+		// or unselects; the listener is told the count of selected messages.
+		[Sig ("(" + Listener + "SelectionListener;)V")] public void enableSelectionMode (object listener) => selectionListener = listener;
+
+		[Sig ("()V")]
+		public void disableSelectionMode ()
+		{
+			unselectAllItems ();
+			selectionListener = null;
+		}
+
+		[Sig ("()V")]
+		public void unselectAllItems ()
+		{
+			items.ForEach (w => w.isSelected = false);
+			SelectionChanged ();
+		}
+
+		[Sig ("()V")]
+		public void deleteSelectedMessages ()
+		{
+			Remove (w => w.isSelected);
+			SelectionChanged ();
+		}
+
+		[Sig ("()Ljava/util/ArrayList;")] public JList getSelectedMessages () => new JList (items.Where (w => w.isSelected).Select (w => w.item));
+
+		// The selected messages' texts, by the formatter when one is given, one a line in the
+		// list's order (newest first), or oldest first when reverse is set.
+		[Sig ("(" + Listener + "Formatter;Z)Ljava/lang/String;")]
+		public string getSelectedMessagesText (object formatter, bool reverse)
+		{
+			var selected = getSelectedMessages ().Items;
+			if (reverse)
+				selected.Reverse ();
+			return string.Join ("\n", selected.Select (m => formatter != null ? (string) J.Call (formatter, "format", "(Ljava/lang/Object;)Ljava/lang/String;", m) : J.Str (m, "getText")));
+		}
+
+		[Sig ("(Landroid/content/Context;" + Listener + "Formatter;Z)Ljava/lang/String;")]
+		public string copySelectedMessagesText (JContext context, object formatter, bool reverse)
+		{
+			return context.Clipboard = (string) J.Call (this, "getSelectedMessagesText", "(" + Listener + "Formatter;Z)Ljava/lang/String;", formatter, reverse);
+		}
+
+		void SelectionChanged ()
+		{
+			int count = items.Count (w => w.isSelected);
+			isSelectionModeEnabled = count > 0;
+			notifyDataSetChanged ();
+			if (selectionListener != null)
+				J.Call (selectionListener, "onSelectionChanged", "(I)V", count);
+		}
+
+		[Sig ("(" + Listener + "OnLoadMoreListener;)V")] public void setLoadMoreListener (object listener) => loadMoreListener = listener;
+
+		// The list asks for more when it is scrolled to its end.
+		[Sig ("(II)V")]
+		public void onLoadMore (int page, int total)
+		{
+			if (loadMoreListener != null)
+				J.Call (loadMoreListener, "onLoadMore", "(II)V", page, total);
+		}
+
+		[Sig ("(" + Listener + "OnMessageClickListener;)V")] public void setOnMessageClickListener (object value) => onMessageClickListener = value;
+		[Sig ("(" + Listener + "OnMessageLongClickListener;)V")] public void setOnMessageLongClickListener (object value) => onMessageLongClickListener = value;
+		[Sig ("(" + Listener + "OnMessageViewClickListener;)V")] public void setOnMessageViewClickListener (object value) => onMessageViewClickListener = value;
+		[Sig ("(" + Listener + "OnMessageViewLongClickListener;)V")] public void setOnMessageViewLongClickListener (object value) => onMessageViewLongClickListener = value;
+
+		// A click on the view of that id in a message's row goes to the listener.
+		[Sig ("(I" + Listener + "OnMessageViewClickListener;)V")] public void registerViewClickListener (int viewId, object listener) => viewClickListeners [viewId] = listener;
+
+		void Click (JWrapper wrapper, JView view)
+		{
+			if (selectionListener != null && isSelectionModeEnabled) {
+				wrapper.isSelected = !wrapper.isSelected;
+				SelectionChanged ();
+			} else {
+				Notify (onMessageClickListener, "onMessageClick", wrapper.item);
+				Notify (onMessageViewClickListener, "onMessageViewClick", view, wrapper.item);
+			}
+		}
+
+		void LongClick (JWrapper wrapper, JView view)
+		{
+			if (selectionListener != null) {
+				wrapper.isSelected = true;
+				SelectionChanged ();
+			} else {
+				Notify (onMessageLongClickListener, "onMessageLongClick", wrapper.item);
+				Notify (onMessageViewLongClickListener, "onMessageViewLongClick", view, wrapper.item);
+			}
+		}
+
+		// Tells a listener, when one is set, of a click on a message (with the view for a view listener).
+		static void Notify (object listener, string method, params object [] args)
+		{
+			if (listener != null)
+				J.Call (listener, method, args.Length == 1 ? "(" + Message + ")V" : "(Landroid/view/View;" + Message + ")V", args);
+		}
+
 		static JDate CreatedAt (object message) => (JDate) J.Call (message, "getCreatedAt", "()Ljava/util/Date;");
 		static JDate DateOf (JWrapper wrapper) => wrapper.item as JDate ?? CreatedAt (wrapper.item);
 
@@ -102,7 +245,16 @@ namespace JavaSide
 				message.imageLoader = imageLoader;
 			if (holder is JDefaultDateHeaderViewHolder header)
 				header.dateHeadersFormatter = dateHeadersFormatter;
-			J.Call (holder, "onBind", "(Ljava/lang/Object;)V", items [position].item);
+			var wrapper = items [position];
+			J.Call (holder, "onBind", "(Ljava/lang/Object;)V", wrapper.item);
+			if (wrapper.item is JDate)
+				return;
+			var view = holder.itemView;
+			view.OnClick = () => Click (wrapper, view);
+			view.OnLongClick = () => LongClick (wrapper, view);
+			foreach (var registered in viewClickListeners)
+				if (view.findViewById (registered.Key) is JView child)
+					child.OnClick = () => Notify (registered.Value, "onMessageViewClick", child, wrapper.item);
 		}
 
 		public override object CreateHolder (JViewGroup parent, int position) => J.Call (this, "onCreateViewHolder", "(Landroid/view/ViewGroup;I)" + Holder, parent, getItemViewType (position));
