@@ -96,12 +96,17 @@ Console.WriteLine ($"after Clear: {adapter.ItemCount} dialogs, empty: {adapter.I
 
 // Messages: newest first with a header a day, rows bound from C#, a C# date headers formatter, and
 // the app's holders and layouts.
+AndroidX.RecyclerView.Widget.RecyclerView.ViewHolder MessageRow (MessagesListAdapter messages, int position)
+{
+	var row = messages.OnCreateViewHolder (new ViewGroup (context), messages.GetItemViewType (position));
+	messages.OnBindViewHolder (row, position);
+	return row;
+}
 void PrintMessages (string title, MessagesListAdapter messages)
 {
 	Console.WriteLine ($"{title} ({messages.ItemCount} rows, empty: {messages.IsEmpty}):");
 	for (int i = 0; i < messages.ItemCount; i++) {
-		var row = messages.OnCreateViewHolder (new ViewGroup (context), messages.GetItemViewType (i));
-		messages.OnBindViewHolder (row, i);
+		var row = MessageRow (messages, i);
 		Console.WriteLine ($"  {row.GetType ().Name}: {row.ItemView}");
 	}
 }
@@ -131,6 +136,49 @@ var customChat = new MessagesListAdapter ("u2", config, loader);
 customChat.AddToEnd (new List<Message> { new Message ("t7", "Yes", bob, HoursBefore (1)), new Message ("t6", "Coffee?", ann, HoursBefore (2)) }, false);
 PrintMessages ("messages by the app's holders", customChat);
 
+// Messages: changes, clicks, loading more, selection and removal.
+chat.Update (new Message ("t4", "Here, by the door", ann, HoursBefore (1)));
+chat.Update ("t3", new Message ("t3b", "Lunch at two?", ann, HoursBefore (22)));
+PrintMessages ("messages after Update of t4 and of t3 as t3b", chat);
+chat.MessageClick += (sender, e) => Console.WriteLine ("event MessageClick: " + ((IMessage) e.P0).Text);
+chat.MessageLongClick += (sender, e) => Console.WriteLine ("event MessageLongClick: " + ((IMessage) e.P0).Text);
+chat.MessageViewClick += (sender, e) => Console.WriteLine ($"event MessageViewClick: {((IMessage) e.P1).Text} on view {e.P0.Id:x}");
+chat.MessageViewLongClick += (sender, e) => Console.WriteLine ($"event MessageViewLongClick: {((IMessage) e.P1).Text} on view {e.P0.Id:x}");
+var imageId = resources.GetIdentifier ("image", "id", null);
+chat.RegisterViewClickListener (imageId, new ImageTap ());
+MessageRow (chat, 1).ItemView.PerformClick ();
+MessageRow (chat, 1).ItemView.PerformLongClick ();
+MessageRow (chat, 0).ItemView.FindViewById (imageId).PerformClick ();
+chat.LoadMore += (sender, e) => Console.WriteLine ($"event LoadMore: page {e.P0}, {e.P1} rows");
+chat.OnLoadMore (2, chat.ItemCount);
+chat.EnableSelectionMode (new SelectionPrinter ());
+MessageRow (chat, 3).ItemView.PerformLongClick ();
+MessageRow (chat, 4).ItemView.PerformClick ();
+MessageRow (chat, 6).ItemView.PerformClick ();
+MessageRow (chat, 4).ItemView.PerformClick ();
+Console.WriteLine ("selected messages: " + string.Join (", ", chat.SelectedMessages.Cast<IMessage> ().Select (m => m.Id)));
+Console.WriteLine ("selected text:\n" + chat.GetSelectedMessagesText (null, false));
+Console.WriteLine ("selected text, reversed, by a C# formatter:\n" + chat.GetSelectedMessagesText (new ByAuthor (), true));
+chat.CopySelectedMessagesText (context, new ByAuthor (), false);
+Console.WriteLine ("clipboard:\n" + context.ClipboardText);
+chat.DeleteSelectedMessages ();
+PrintMessages ("messages after DeleteSelectedMessages", chat);
+MessageRow (chat, 0).ItemView.PerformLongClick ();
+MessageRow (chat, 1).ItemView.PerformClick ();
+chat.UnselectAllItems ();
+MessageRow (chat, 3).ItemView.PerformLongClick ();
+chat.DisableSelectionMode ();
+MessageRow (chat, 3).ItemView.PerformLongClick ();
+chat.Delete (new Message ("t2", "Morning", bob, HoursBefore (23)));
+chat.Delete (new List<Message> { new Message ("t0", "Hi Bob", ann, HoursBefore (50)) });
+PrintMessages ("messages after Delete of t2 and of a list with t0", chat);
+chat.DeleteByIds (new [] { "t4", "t9" });
+PrintMessages ("messages after DeleteByIds t4, t9", chat);
+chat.DeleteById ("t5");
+PrintMessages ("messages after DeleteById t5", chat);
+customChat.Clear ();
+PrintMessages ("the app's holders' messages after Clear", customChat);
+
 class DayFormatter : Java.Lang.Object, DateFormatter.IFormatter
 {
 	public string Format (Java.Util.Date date) => DateFormatter.IsToday (date) ? "today" : DateFormatter.IsYesterday (date) ? "yesterday" : DateFormatter.Format (date, DateFormatter.Template.StringDayMonth);
@@ -158,6 +206,24 @@ class ClickPrinter : Java.Lang.Object, DialogsListAdapter.IOnDialogClickListener
 	public void OnDialogLongClick (Java.Lang.Object dialog) => Console.WriteLine ("listener OnDialogLongClick: " + ((IDialog) dialog).DialogName);
 	public void OnDialogViewClick (View view, Java.Lang.Object dialog) => Console.WriteLine ($"listener OnDialogViewClick: {((IDialog) dialog).DialogName} on view {view.Id:x}");
 	public void OnDialogViewLongClick (View view, Java.Lang.Object dialog) => Console.WriteLine ($"listener OnDialogViewLongClick: {((IDialog) dialog).DialogName} on view {view.Id:x}");
+}
+
+// Prints a click on a message's image.
+class ImageTap : Java.Lang.Object, MessagesListAdapter.IOnMessageViewClickListener
+{
+	public void OnMessageViewClick (View view, Java.Lang.Object message) => Console.WriteLine ($"listener OnMessageViewClick: image {((IMessageContentTypeImage) message).ImageUrl} on view {view.Id:x}");
+}
+
+// Prints the count of selected messages at each change.
+class SelectionPrinter : Java.Lang.Object, MessagesListAdapter.ISelectionListener
+{
+	public void OnSelectionChanged (int count) => Console.WriteLine ($"listener OnSelectionChanged: {count} selected");
+}
+
+// A selected message as the app copies it: its author's name and its text.
+class ByAuthor : Java.Lang.Object, MessagesListAdapter.IFormatter
+{
+	public string Format (Java.Lang.Object message) => ((IMessage) message).User.Name + ": " + ((IMessage) message).Text;
 }
 
 #pragma warning disable CS0618 // the bound library's holders are deprecated
