@@ -18,6 +18,7 @@ public class DateFormatterTests
 		Assert.Equal ("5 March 2024", DateFormatter.Format (date, DateFormatter.Template.StringDayMonthYear));
 		Assert.Equal ("09:07", DateFormatter.Format (date, DateFormatter.Template.Time));
 		Assert.Equal ("05.03.24 'at' 9", DateFormatter.Format (date, "dd.MM.yy '''at''' H"));
+		Assert.Equal ("9 o'clock AM", DateFormatter.Format (date, "h 'o''clock' a"));
 		Assert.Equal (3, DateFormatter.Template.Values ().Length);
 		Assert.Equal ("HH:mm", DateFormatter.Template.ValueOf ("TIME").Get ());
 	}

@@ -110,10 +110,13 @@ namespace JavaSide
 			for (int i = 0; i < pattern.Length;) {
 				char c = pattern [i];
 				if (c == '\'') {
-					int end = pattern.IndexOf ('\'', i + 1);
+					// In quoted text, two quotes stand for one and the text goes on.
+					int end = i + 1;
+					while ((end = pattern.IndexOf ('\'', end)) > i + 1 && end + 1 < pattern.Length && pattern [end + 1] == '\'')
+						end += 2;
 					if (end < 0)
 						throw new ArgumentException ("Unterminated quote");
-					result.Append (end == i + 1 ? "'" : pattern.Substring (i + 1, end - i - 1));
+					result.Append (end == i + 1 ? "'" : pattern.Substring (i + 1, end - i - 1).Replace ("''", "'"));
 					i = end + 1;
 					continue;
 				}
